@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Monetization.Views.States
+{
+    public partial class SuperSaleStateControl
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML layout. There is no other logic here.
+        /// </summary>
+        public SuperSaleStateControl()
+        {
+            InitializeComponent();
+        }
+    }
+}
