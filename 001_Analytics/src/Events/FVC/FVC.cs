@@ -353,6 +353,19 @@ namespace Analytics.Events.FVC
         public string Format { get; }
     }
 
+    /// <summary>
+    /// Keeps the description of the media file as given, of any shape.
+    /// </summary>
+    public class ConvertWithFileEvent : IEvent
+    {
+        public ConvertWithFileEvent(object mediaDescription)
+        {
+            MediaDescription = mediaDescription;
+        }
+
+        public object MediaDescription { get; }
+    }
+
     public class DonateClickedEvent : IEvent
     {
     }
@@ -365,6 +378,16 @@ namespace Analytics.Events.FVC
         }
 
         public string Format { get; }
+    }
+
+    public class OpenWithFileEvent : IEvent
+    {
+        public OpenWithFileEvent(object mediaDescription)
+        {
+            MediaDescription = mediaDescription;
+        }
+
+        public object MediaDescription { get; }
     }
 
     public class PlayFileButtonClicked : IEvent

@@ -1,0 +1,9 @@
+namespace Monetization
+{
+    /// <summary>
+    /// An offer that a user can pay for.
+    /// </summary>
+    public interface IOffer
+    {
+    }
+}
