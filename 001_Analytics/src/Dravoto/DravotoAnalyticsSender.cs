@@ -59,10 +59,15 @@ namespace Analytics.Dravoto
             {
                 var stringContent = new StringContent(@event.ToJson());
 
-                // The post is not awaited, so Send returns before the request ends; the empty
-                // continuation observes a faulted task so its exception is not left unobserved.
+                // The post is not awaited, so Send returns before the request ends; the
+                // continuation then disposes the content and, when the post completed, the response.
                 _httpClient.PostAsync(_backendUrl, stringContent)
-                    .ContinueWith(task => { }, TaskContinuationOptions.OnlyOnFaulted);
+                    .ContinueWith(task =>
+                    {
+                        stringContent.Dispose();
+                        if (task.Status == TaskStatus.RanToCompletion)
+                            task.Result.Dispose();
+                    });
             }
         }
     }
