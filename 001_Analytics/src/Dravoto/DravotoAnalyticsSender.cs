@@ -66,7 +66,9 @@ namespace Analytics.Dravoto
                     {
                         stringContent.Dispose();
                         if (task.Status == TaskStatus.RanToCompletion)
+                        {
                             task.Result.Dispose();
+                        }
                     });
             }
         }
