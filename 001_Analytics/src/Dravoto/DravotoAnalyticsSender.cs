@@ -1,5 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
+using Analytics.AnalyticsProperties;
 using Analytics.Events.FVC;
 using Analytics.Events.FVD;
 
@@ -15,7 +16,7 @@ namespace Analytics.Dravoto
         private readonly string _userId;
         private readonly bool _isAllowedSendToServer;
 
-        public DravotoAnalyticsSender(HttpClient httpClient, string backendUrl, string userId, global::Analytics.AnalyticsProperties.UserBehaviour analyticProperties)
+        public DravotoAnalyticsSender(HttpClient httpClient, string backendUrl, string userId, UserBehaviour analyticProperties)
         {
             _httpClient = httpClient;
             _backendUrl = backendUrl;
