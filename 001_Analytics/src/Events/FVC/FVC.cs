@@ -240,12 +240,10 @@ namespace Analytics.Events.FVC
         /// </summary>
         public FvcLazyExperimentEvent(string experimentName, string variant)
         {
-            // ReSharper disable RedundantEnumerableCastCall
             var experiments = new List<RollExperimentEvent.SettedVariant>
             {
                 new RollExperimentEvent.SettedVariant(experimentName, variant)
             };
-            // ReSharper restore RedundantEnumerableCastCall
 
             Parameters = new {experiments};
         }
